@@ -1,0 +1,60 @@
+using System.IO;
+using UnityEngine;
+
+/// <summary>
+/// Flag button handlers that save the chosen language and refresh the title-screen texts.
+/// </summary>
+public class set_language : MonoBehaviour
+{
+	public void Save_Tr()
+	{
+		save_lang(Application.persistentDataPath, "tr");
+		// Any x of 20 or more makes show_flags treat the flags as shown, so the next
+		// language-button press hides them.
+		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		Camera.main.GetComponent<ilkkamera>().Set_Game_Title_tr();
+		Camera.main.GetComponent<ilkkamera>().Set_Screen_texts();
+	}
+
+	public void Save_Eng()
+	{
+		// English is saved as an empty line, which the readers treat the same as having no file.
+		save_lang(Application.persistentDataPath, "");
+		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		Camera.main.GetComponent<ilkkamera>().Set_Game_Title_eng();
+		Camera.main.GetComponent<ilkkamera>().Set_Screen_texts();
+	}
+
+	/// <summary>
+	/// The file is overwritten with one line holding the language code.
+	/// </summary>
+	private void save_lang(string dirPath, string level_str)
+	{
+		if (dirPath != null && dirPath.Length > 0)
+		{
+			StreamWriter streamWriter = File.CreateText(dirPath + "/lang.txt");
+			streamWriter.WriteLine(level_str);
+			streamWriter.Close();
+		}
+	}
+
+	private string read_language_text(string dirPath)
+	{
+		string text = "";
+		if (dirPath != null && dirPath.Length > 0)
+		{
+			if (File.Exists(dirPath + "/lang.txt"))
+			{
+				StreamReader streamReader = File.OpenText(dirPath + "/lang.txt");
+				string text2 = streamReader.ReadLine();
+				streamReader.Close();
+				text = text2;
+				return text;
+			}
+			return "";
+		}
+		return "";
+	}
+}
