@@ -1,0 +1,91 @@
+// The player's scenes: the objects, components and inspector wiring that the scripts look up.
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public static partial class Player
+{
+	static Transform canvas;
+
+	static GameObject Thing(string name, float x, float y, Transform parent = null)
+	{
+		GameObject g = new GameObject(name);
+		g.transform.parent = parent;
+		g.transform.localPosition = new Vector3(x, y, 0);
+		return g;
+	}
+
+	static void Canvas()
+	{
+		canvas = new GameObject("Canvas", typeof(RectTransform)).transform;
+		canvas.position = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+	}
+
+	static GameObject Ui(string name, Transform parent = null, float x = 0)
+	{
+		GameObject g = new GameObject(name, typeof(RectTransform));
+		g.transform.parent = parent ?? canvas;
+		g.transform.localPosition = new Vector3(x, 0, 0);
+		return g;
+	}
+
+	static T Ui<T>(string name, Transform parent = null) where T : Component, new()
+	{
+		return Ui(name, parent).AddComponent<T>();
+	}
+
+	static void Tap(GameObject g, UnityAction call)
+	{
+		g.AddComponent<Button>().onClick.AddListener(call);
+	}
+
+	static Renderer Layer(string name, GameObject camera)
+	{
+		return Thing(name, 0, 0, camera.transform).AddComponent<Renderer>();
+	}
+
+	static void Title()
+	{
+		new GameObject("Constants").AddComponent<Constants>();
+		new GameObject("LoadingScreen").AddComponent<LoadingScreen>().texture = Resources.Load<Sprite>("loading");
+		GameObject car = Thing("Car", 0, 0);
+		car.AddComponent<Rigidbody2D>().velocity = new Vector2(4, 0);
+		GameObject camera = Thing("Main Camera", 0, 0);
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<ilkkamera>().target = car.transform;
+		GameObject back = Thing("Background Camera", 0, 0);
+		back.AddComponent<Camera>();
+		ParallaxScroll_ilk parallax = back.AddComponent<ParallaxScroll_ilk>();
+		parallax.arkaplan = Layer("arkaplan", back);
+		parallax.background = Layer("background", back);
+		parallax.foreground = Layer("foreground", back);
+		Thing("ilkyol", 0, -1);
+		Thing("yol4", 40, -1);
+		GameObject game = Thing("Game", 0, 0);
+		sesayar ses = game.AddComponent<sesayar>();
+		Basla basla = game.AddComponent<Basla>();
+		Canvas();
+		Ui<Text>("yaristext");
+		Ui<Text>("taptext");
+		GameObject sound = Ui("sesbuton");
+		sound.AddComponent<Image>();
+		Tap(sound, ses.ses_ac_kapa);
+		Tap(Ui("helpbutton"), basla.yardim_goster);
+		GameObject more = Ui("morebutton");
+		Ui<Text>("Text", more.transform);
+		Tap(more, more.AddComponent<moreapps>().More_Apps);
+		GameObject lang = Ui("langbutton");
+		Ui<Text>("Text", lang.transform);
+		Tap(lang, lang.AddComponent<show_flags>().ShowFlags);
+		GameObject turkish = Ui("turkflagbutton");
+		Tap(turkish, turkish.AddComponent<set_language>().Save_Tr);
+		GameObject english = Ui("engflagbutton");
+		Tap(english, english.AddComponent<set_language>().Save_Eng);
+		Tap(Ui("baslabuton"), basla.basla);
+		Ui("yedekbuton");
+		GameObject help = Ui("yardimbuton");
+		help.AddComponent<Image>();
+		Tap(help, basla.yardim_kapat);
+	}
+}
