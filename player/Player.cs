@@ -25,6 +25,8 @@ public static partial class Player
 		Screen.dpi = 96;
 		Application.persistentDataPath = Directory.CreateDirectory(dataDir).FullName;
 		Host.scenes["ilksayfa"] = Title;
+		Host.scenes["Ana_sayfa"] = Groups;
+		Host.scenes["Secim"] = Levels;
 		Host.LoadLevel("ilksayfa");
 	}
 

@@ -88,4 +88,39 @@ public static partial class Player
 		help.AddComponent<Image>();
 		Tap(help, basla.yardim_kapat);
 	}
+
+	static void Groups()
+	{
+		GameObject menu = Thing("Splash", 0, 0);
+		menu.AddComponent<Splash>();
+		LevelSecim groups = menu.AddComponent<LevelSecim>();
+		Canvas();
+		UnityAction[] open = { groups.level1, groups.level2, groups.level3, groups.level4, groups.level5, groups.level6 };
+		for (int g = 1; g <= 6; g++)
+		{
+			GameObject group = Ui("bolum" + g);
+			Ui<Text>("Text", group.transform);
+			Tap(group, open[g - 1]);
+		}
+		for (int g = 2; g <= 6; g++)
+			Ui("yasakbuton" + g, null, -2 * Screen.width).AddComponent<Image>();
+	}
+
+	static void Levels()
+	{
+		GameObject screen = Thing("Secim", 0, 0);
+		screen.AddComponent<SpriteRenderer>();
+		buton levels = screen.AddComponent<buton>();
+		screen.AddComponent<Secim_Ekrani>();
+		Canvas();
+		UnityAction[] open = { levels.ClickButton1, levels.ClickButton2, levels.ClickButton3, levels.ClickButton4, levels.ClickButton5, levels.ClickButton6, levels.ClickButton7, levels.ClickButton8 };
+		for (int n = 1; n <= 8; n++)
+		{
+			GameObject level = Ui("Button" + n);
+			Tap(level, open[n - 1]);
+			for (int s = 1; s <= 3; s++)
+				Ui<Image>("yildiz" + n + s, level.transform);
+			Ui<Text>("Text" + n, level.transform).text = n.ToString();
+		}
+	}
 }

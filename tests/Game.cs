@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 // One run of the player on a fresh temporary data folder (or a given one), with its printed output.
@@ -11,6 +12,14 @@ class Game
 	{
 		Dir = dir ?? Directory.CreateTempSubdirectory().FullName;
 		Player.Start(Dir);
+	}
+
+	// A data folder whose kayit.txt starts with these star counts, the rest of the 48 levels 0.
+	public static string WithKayit(params int[] stars)
+	{
+		string dir = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllLines(dir + "/kayit.txt", Enumerable.Range(0, 48).Select(i => i < stars.Length ? stars[i].ToString() : "0"));
+		return dir;
 	}
 
 	public string Run(params string[] lines)
