@@ -27,6 +27,13 @@ public static partial class Player
 		Host.scenes["ilksayfa"] = Title;
 		Host.scenes["Ana_sayfa"] = Groups;
 		Host.scenes["Secim"] = Levels;
+		for (int n = 1; n <= 8; n++)
+		{
+			int level = n;
+			for (int g = 1; g <= 6; g++)
+				Host.scenes["level" + g + n] = () => Level(level);
+		}
+		Host.prefabs["Car"] = Car;
 		Host.LoadLevel("ilksayfa");
 	}
 

@@ -5,6 +5,8 @@ using UnityEngine.UI;
 
 public static partial class Player
 {
+	const float TrackLength = 80;
+	const int GroundLayer = 8;
 	static Transform canvas;
 
 	static GameObject Thing(string name, float x, float y, Transform parent = null)
@@ -42,6 +44,13 @@ public static partial class Player
 	static Renderer Layer(string name, GameObject camera)
 	{
 		return Thing(name, 0, 0, camera.transform).AddComponent<Renderer>();
+	}
+
+	static void Trigger(GameObject g, float width, float height)
+	{
+		Collider2D trigger = g.AddComponent<Collider2D>();
+		trigger.size = new Vector2(width, height);
+		trigger.isTrigger = true;
 	}
 
 	static void Title()
@@ -122,5 +131,64 @@ public static partial class Player
 				Ui<Image>("yildiz" + n + s, level.transform);
 			Ui<Text>("Text" + n, level.transform).text = n.ToString();
 		}
+	}
+
+	static void Level(int n)
+	{
+		GameObject finish = Thing("finish", TrackLength, 2);
+		finish.AddComponent<Restarter>();
+		Trigger(finish, 1, 6);
+		Thing("motorpos", 0, 0);
+		GameObject camera = Thing("Main Camera", 0, 0);
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<SmoothFollow2D>();
+		GameObject back = Thing("Parallax_camera", 0, 0);
+		back.AddComponent<Camera>();
+		ParallaxScroll parallax = back.AddComponent<ParallaxScroll>();
+		parallax.arkaplan = Layer("arkaplan", back);
+		parallax.background = Layer("background", back);
+		parallax.foreground = Layer("foreground", back);
+		GameObject ground = Thing("ground", TrackLength / 2, -1);
+		ground.layer = GroundLayer;
+		ground.AddComponent<Collider2D>().size = new Vector2(TrackLength + 40, 2);
+		GameObject death = Thing("olum", -2.2f, 1);
+		death.AddComponent<yenidenbaslat>();
+		Trigger(death, 1, 4);
+		Canvas();
+		KarneButon karne = canvas.gameObject.AddComponent<KarneButon>();
+		Ui<Image>("arkazemin");
+		Ui<Image>("karne");
+		Ui<Text>("leveltext");
+		for (int s = 1; s <= 3; s++)
+			Ui<Image>("karneyildiz" + s).sprite = Resources.Load<Sprite>("yildizbos");
+		Tap(Ui("listebuton"), karne.menugoster);
+		Tap(Ui("restartbuton"), karne.levelbaslat);
+		Tap(Ui("ileributon"), karne.sonrakibolum);
+		Ui<Text>("debugtext").gameObject.AddComponent<TextScr>();
+	}
+
+	static GameObject Car()
+	{
+		GameObject car = Thing("Car", 0, 0);
+		GameObject body = Thing("CarBody", 0, 0.6f, car.transform);
+		body.tag = "Car";
+		body.AddComponent<Rigidbody2D>().isKinematic = true;
+		body.AddComponent<WheelJoint2D>();
+		body.AddComponent<WheelJoint2D>();
+		body.AddComponent<AudioSource>();
+		body.AddComponent<Collider2D>().size = new Vector2(2, 1);
+		body.AddComponent<EngineSound>();
+		WheelJointCarMovement movement = body.AddComponent<WheelJointCarMovement>();
+		movement.zeminlayer = 1 << GroundLayer;
+		movement.centerOfMass = Thing("CenterofMass", 0, -0.2f, body.transform).transform;
+		Thing("tersdusme1", 0.5f, 0.55f, body.transform);
+		Thing("tersdusme2", -0.5f, 0.55f, body.transform);
+		Thing("altdusme1", 0.8f, -0.55f, body.transform);
+		Thing("altdusme2", -0.8f, -0.55f, body.transform);
+		Thing("alttemas", 0, -0.3f, body.transform);
+		Thing("usttemas", 0, 0.55f, body.transform);
+		Thing("center", 0, -0.2f, Thing("centerpoint", 0, 0, body.transform).transform);
+		return car;
 	}
 }

@@ -14,6 +14,15 @@ class Game
 		Player.Start(Dir);
 	}
 
+	// Level n of group 1 from the title, once the camera has zoomed in and the run can start.
+	public static Game AtLevel(int n = 1, string dir = null, params string[] onTitle)
+	{
+		Game game = new Game(dir);
+		game.Run(onTitle);
+		game.Run("tap baslabuton", "tap bolum1", "tap Button" + n, "wait 60");
+		return game;
+	}
+
 	// A data folder whose kayit.txt starts with these star counts, the rest of the 48 levels 0.
 	public static string WithKayit(params int[] stars)
 	{

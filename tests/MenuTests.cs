@@ -135,4 +135,13 @@ public class MenuTests
 		game.Run("tap baslabuton", "tap bolum1", "key Escape");
 		Assert.Equal("Ana_sayfa", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void ALevelButtonOpensThatLevelOfTheChosenGroup()
+	{
+		Game game = new Game(Game.WithKayit(3, 3, 3, 3, 3, 3, 3, 3));
+		game.Run("tap baslabuton", "tap bolum2", "tap Button3");
+		Assert.Equal("level23", Application.loadedLevelName);
+		Assert.Equal(11, Game.Get<WheelJointCarMovement>("CarBody").bolumno);
+	}
 }
