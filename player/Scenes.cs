@@ -166,6 +166,53 @@ public static partial class Player
 		Tap(Ui("restartbuton"), karne.levelbaslat);
 		Tap(Ui("ileributon"), karne.sonrakibolum);
 		Ui<Text>("debugtext").gameObject.AddComponent<TextScr>();
+		Mechanism(n);
+	}
+
+	static void Mechanism(int n)
+	{
+		if (n == 7)
+		{
+			new GameObject("kutular").AddComponent<kutular>();
+			for (int i = 0; i < 3; i++)
+			{
+				GameObject crate = Thing("Crate", 30 + i, 0.5f);
+				crate.tag = "Crate";
+				crate.AddComponent<Rigidbody2D>().isKinematic = true;
+			}
+			return;
+		}
+		if (n == 8)
+		{
+			Thing("engel1", 30, 3).AddComponent<Rotate>();
+			Thing("engel2", 4, 0).AddComponent<Rotate2>();
+			return;
+		}
+		GameObject key = Thing("anahtar", 20, 0.1f);
+		Trigger(key, 1, 0.2f);
+		key.AddComponent<AudioSource>();
+		Thing("anahtarhedef", 20, -0.1f);
+		Thing("platformhedef", 25, 1);
+		GameObject platform = Thing("platform", 25, 3);
+		platform.tag = n == 1 ? "hareketli_saga" : n == 5 ? "hareketli_sola_hizli" : "hareketli_asagi";
+		key.tag = n == 2 || n == 3 ? "anahtar_asagi" : "anahtar_sola_hizli";
+		if (n == 1)
+			key.AddComponent<Hareket>();
+		if (n == 2)
+		{
+			key.AddComponent<Hareket_asagi>();
+			GameObject box = Thing("kutu", 15, 0.4f);
+			box.tag = "kutu";
+			box.AddComponent<Collider2D>().size = new Vector2(0.8f, 0.8f);
+		}
+		if (n == 3)
+			key.AddComponent<Hareket_yukari>();
+		if (n == 4)
+			key.AddComponent<Hareket_Sola_asagi>();
+		if (n == 5)
+			key.AddComponent<Hareket_Sola_hizli>();
+		if (n == 6)
+			key.AddComponent<Hareket_dondur>();
 	}
 
 	static GameObject Car()
