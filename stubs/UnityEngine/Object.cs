@@ -65,8 +65,6 @@ namespace UnityEngine
 
 		public Transform transform { get; private set; }
 
-		public GameObject gameObject { get { return this; } }
-
 		internal GameObject(string name, Func<GameObject> prefab)
 		{
 			this.name = name;
