@@ -192,7 +192,7 @@ public static partial class Player
 		Trigger(key, 1, 0.2f);
 		key.AddComponent<AudioSource>();
 		Thing("anahtarhedef", 20, -0.1f);
-		Thing("platformhedef", 25, 1);
+		Thing("platformhedef", 25, n == 3 ? 5 : 1);
 		GameObject platform = Thing("platform", 25, 3);
 		platform.tag = n == 1 ? "hareketli_saga" : n == 5 ? "hareketli_sola_hizli" : "hareketli_asagi";
 		key.tag = n == 2 || n == 3 ? "anahtar_asagi" : "anahtar_sola_hizli";

@@ -70,17 +70,17 @@ public class Hareket_Sola_hizli : MonoBehaviour {
 			hplxyz.y += artis_y;
 			hplsolahizli.transform.position = hplxyz;
 			
-			// Flipping ks each frame while anahtargeri is set makes the switch step alternate
-			// direction.
+			// Once the switch has reached its target, anahtargeri walks it back up.
 			if(anahtargeri){
-				ks *= -1;
+				pltxyz.y += 0.01f;
+				transform.position=pltxyz;
 			}
 			if(anahtar_hareket){
 			   if (pltxyz.y>by.transform.position.y){
 				   pltxyz.y -=0.01f*ks;
 				   transform.position=pltxyz;
 				}
-				if (pltxyz.y<by.transform.position.y){
+				if (pltxyz.y<=by.transform.position.y){
 					anahtargeri=true;
 					anahtar_hareket=false;
 					pltxyz.y=by.transform.position.y;

@@ -56,8 +56,7 @@
 				else{
 					ks =-1;
 				}
-				// Unlike the other paths, this one plays the sound even when sound is off.
-				if (!sescalindi){
+				if (!sescalindi && Constants.Instance.sesvar){
 					GetComponent<AudioSource>().Play();
 					sescalindi =true;
 				}

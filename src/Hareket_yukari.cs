@@ -89,9 +89,8 @@ public class Hareket_yukari : MonoBehaviour {
 			{
 				hplxyz.y +=artis_y;
 			}
-			// Movement ends once the platform passes its original height, which the rise reaches
-			// right away.
-			if(hplxyz.y>platform_orjinal_y)
+			// Movement ends once the platform passes its target.
+			if(hplxyz.y>p_h.transform.position.y)
 			{
 				platform_hareket = false;
 			}

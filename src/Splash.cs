@@ -146,6 +146,7 @@ public class Splash : MonoBehaviour {
 			btx=Constants.Instance.ekrankonumu;
 		}
 		
+		tapfont = (Font)Resources.Load("ARBERKLEY", typeof(Font));
 		butonlariyerlestir(btx);
 		butonsira=0;
 	}
@@ -336,7 +337,7 @@ public class Splash : MonoBehaviour {
 						// The travel distance is four times the drag and is capped at half the
 						// screen width.
 						maxd=farkx*4;
-						if(farkx>sw/2){
+						if(maxd>sw/2){
 							maxd=sw/2;
 						}
 						// The starting step speed grows with the drag distance; b is about 2.2
@@ -379,7 +380,7 @@ public class Splash : MonoBehaviour {
 		if(sagakaydir){
 			
 			// Each tick the step shrinks by 10%, so the slide slows down until bbx reaches twice
-			// maxd.
+			// maxd or the step dies out.
 			b-=b/10;
 			bbx+=b;
 			
@@ -390,7 +391,7 @@ public class Splash : MonoBehaviour {
 				btx=ekranbasi;
 			}
 			
-			if(bbx>=maxd*2){
+			if(bbx>=maxd*2 || b<0.01f){
 				sagakaydir=false;
 				if(butonsira<5){
 					butonsira++;
@@ -413,7 +414,7 @@ public class Splash : MonoBehaviour {
 				btx=ekransonu;
 			}
 			
-			if(bbx>=maxd*2){
+			if(bbx>=maxd*2 || b<0.01f){
 				solakaydir=false;
 				if(butonsira<5){
 					butonsira++;

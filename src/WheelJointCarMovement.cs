@@ -679,7 +679,7 @@ public class WheelJointCarMovement : MonoBehaviour
 		if (dusme2 && !Constants.Instance.bolumsonu)
 		{
 			sira2++;
-			if (transform.rotation.z > 1.57 || transform.rotation.z < -1.57)
+			if (transform.eulerAngles.z * Mathf.Deg2Rad > 1.57 || transform.eulerAngles.z * Mathf.Deg2Rad < -1.57)
 			{
 				if (GameObject.Find("CarBody"))
 				{

@@ -135,8 +135,8 @@ public class sesayar : MonoBehaviour
 		{
 			StreamReader streamReader = File.OpenText(dirPath + "/ses.txt");
 			string s = streamReader.ReadLine();
-			// Throws if the line is not a whole number, for example when the file is empty.
-			sesvaryok = int.Parse(s);
+			// A line that is not a whole number, for example from an empty file, reads as 0 (off).
+			int.TryParse(s, out sesvaryok);
 			streamReader.Close();
 		}
 	}

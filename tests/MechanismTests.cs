@@ -76,7 +76,13 @@ public class MechanismTests
 		Game game = Game.AtLevel(3);
 		Move("CarBody", 20, 0.6f);
 		game.Run("wait 5");
-		Assert.Equal(3.2f, Platform.y, 0.01f);
+		Assert.Equal(3.5f, Platform.y, 0.01f);
+		game.Run("wait 30");
+		Assert.InRange(Platform.y, Game.At("platformhedef").y, Game.At("platformhedef").y + 0.21f);
+		Assert.Equal(Game.At("anahtarhedef").y, Switch.y, 0.001f);
+		float top = Platform.y;
+		game.Run("wait 10");
+		Assert.Equal(top, Platform.y);
 	}
 
 	[Fact]
@@ -99,20 +105,28 @@ public class MechanismTests
 	}
 
 	[Fact]
-	public void TheFastPlatformSlidesLeftUntilTheBikeIsTwoUnitsPastTheSwitch()
+	public void TheFastPlatformSlidesLeftWhileTheSwitchGoesDownAndBackOrUntilTheBikeIsTwoUnitsPast()
 	{
 		Game game = Game.AtLevel(5);
 		Move("CarBody", 20, 0.6f);
 		game.Run("wait 10");
 		Assert.Equal(24.5f, Platform.x, 0.01f);
 		Assert.True(Switch.y < 0.1f);
+		game.Run("wait 50");
+		Assert.True(Platform.x < 22.5f);
 		Move("CarBody", 21.9f, 0.6f);
+		game.Run("wait 40");
+		Assert.True(Switch.y >= 0.1f);
+		float stopped = Platform.x;
 		game.Run("wait 10");
-		Assert.Equal(24, Platform.x, 0.01f);
-		Assert.Equal(Game.At("anahtarhedef").y, Switch.y, 0.001f);
+		Assert.Equal(stopped, Platform.x);
+
+		game = Game.AtLevel(5);
+		Move("CarBody", 20, 0.6f);
+		game.Run("wait 10");
 		Move("CarBody", 22.1f, 0.6f);
 		game.Run("wait 10");
-		Assert.Equal(24, Platform.x, 0.01f);
+		Assert.Equal(24.5f, Platform.x, 0.01f);
 	}
 
 	[Fact]

@@ -64,6 +64,16 @@ public class MenuTests
 			game.Run("swipe 900 300 300 300", "wait 60");
 		Assert.Equal(splash.ekransonu, splash.btx);
 		Assert.Equal(4 * Screen.width / 8 - splash.ekransonu, Game.At("bolum1").x);
+
+		game = new Game();
+		Screen.width = 3200;
+		game.Run("tap baslabuton", "swipe 2000 300 1000 300", "wait 200");
+		splash = Game.Get<Splash>("Splash");
+		Assert.False(splash.solakaydir);
+		Assert.Equal(1, splash.butonsira);
+		float left = Game.At("bolum1").x;
+		game.Run("swipe 1000 300 2000 300", "wait 200");
+		Assert.True(Game.At("bolum1").x > left);
 	}
 
 	[Fact]

@@ -217,6 +217,7 @@ public class PlayTests
 		Assert.False(Crashed(0, 30));
 		Assert.True(Crashed(0.2f, 0));
 		Assert.True(Crashed(0, 180));
+		Assert.True(Crashed(-0.1f, 150));
 		Assert.True(Crashed(-0.16f, 240));
 		Assert.False(Crashed(0.12f, 240));
 	}

@@ -47,6 +47,11 @@ public class TitleTests
 		Assert.Contains("image sesbuton hoparlor_kapali", again.Run("tap sesbuton", "show"));
 		Assert.Equal("0", again.Saved("ses.txt"));
 		Assert.False(Constants.Instance.sesvar);
+
+		File.WriteAllText(game.Dir + "/ses.txt", "");
+		Game empty = new Game(game.Dir);
+		Assert.Contains("image sesbuton hoparlor_kapali", empty.Run("show"));
+		Assert.Equal(new Vector3(1152, 592, 0), Game.At("sesbuton"));
 	}
 
 	[Fact]
