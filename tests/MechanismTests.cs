@@ -11,6 +11,13 @@ public class MechanismTests
 		GameObject.Find(name).transform.position = new Vector3(x, y, 0);
 	}
 
+	static void AssertPlatformStaysPut(Game game)
+	{
+		Vector3 at = Platform;
+		game.Run("wait 10");
+		Assert.Equal(at, Platform);
+	}
+
 	[Fact]
 	public void DrivingThroughTheSwitchPushesThePlatformAndLowersTheSwitch()
 	{
@@ -50,10 +57,8 @@ public class MechanismTests
 		Assert.Equal(2, Platform.y, 0.01f);
 		Move("CarBody", 23, 0.6f);
 		game.Run("wait 10");
-		float top = Platform.y;
-		Assert.True(top > 3);
-		game.Run("wait 10");
-		Assert.Equal(top, Platform.y);
+		Assert.True(Platform.y > 3);
+		AssertPlatformStaysPut(game);
 	}
 
 	[Fact]
@@ -80,9 +85,7 @@ public class MechanismTests
 		game.Run("wait 30");
 		Assert.InRange(Platform.y, Game.At("platformhedef").y, Game.At("platformhedef").y + 0.21f);
 		Assert.Equal(Game.At("anahtarhedef").y, Switch.y, 0.001f);
-		float top = Platform.y;
-		game.Run("wait 10");
-		Assert.Equal(top, Platform.y);
+		AssertPlatformStaysPut(game);
 	}
 
 	[Fact]
@@ -117,9 +120,7 @@ public class MechanismTests
 		Move("CarBody", 21.9f, 0.6f);
 		game.Run("wait 40");
 		Assert.True(Switch.y >= 0.1f);
-		float stopped = Platform.x;
-		game.Run("wait 10");
-		Assert.Equal(stopped, Platform.x);
+		AssertPlatformStaysPut(game);
 
 		game = Game.AtLevel(5);
 		Move("CarBody", 20, 0.6f);
