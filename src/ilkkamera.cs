@@ -186,14 +186,14 @@ public class ilkkamera : MonoBehaviour
 	private void Update()
 	{
 		Input.GetKeyDown(KeyCode.Escape);
-		if ((bool)target)
+		if (target)
 		{
 			Vector3 vector = GetComponent<Camera>().WorldToViewportPoint(target.position);
 			// Offset that puts the target at 40% of the viewport height, centred horizontally.
 			Vector3 b = target.position - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, 0.4f, vector.z));
-			Vector3 target2 = base.transform.position + b;
+			Vector3 target2 = transform.position + b;
 			// A smooth time of zero makes the camera land on the target position each frame.
-			base.transform.position = Vector3.SmoothDamp(base.transform.position, target2, ref velocity, 0f);
+			transform.position = Vector3.SmoothDamp(transform.position, target2, ref velocity, 0f);
 		}
 	}
 

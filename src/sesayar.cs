@@ -82,10 +82,10 @@ public class sesayar : MonoBehaviour
 		langrect.transform.position = new Vector2(sw / 10, sh - sw / 10);
 		turkflagrect = turkflagbtn.transform.GetComponent<RectTransform>();
 		// Flags are 1.6 times wider than high and begin off-screen to the left.
-		turkflagrect.sizeDelta = new Vector2((float)sw * 1.6f / 10f, sw / 10);
+		turkflagrect.sizeDelta = new Vector2(sw * 1.6f / 10f, sw / 10);
 		turkflagrect.transform.position = new Vector2(-sw / 10, sh - sw / 10);
 		engflagrect = engflagbtn.transform.GetComponent<RectTransform>();
-		engflagrect.sizeDelta = new Vector2((float)sw * 1.6f / 10f, sw / 10);
+		engflagrect.sizeDelta = new Vector2(sw * 1.6f / 10f, sw / 10);
 		engflagrect.transform.position = new Vector2(-sw / 10, sh - sw / 10);
 		titlerect = GameObject.Find("yaristext").GetComponent<Text>().GetComponent<RectTransform>();
 		titlerect.sizeDelta = new Vector2(sw / 2, sh / 6);

@@ -11,8 +11,8 @@ public class set_language : MonoBehaviour
 		save_lang(Application.persistentDataPath, "tr");
 		// Any x of 20 or more makes show_flags treat the flags as shown, so the next
 		// language-button press hides them.
-		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
-		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, transform.position.y);
+		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, transform.position.y);
 		Camera.main.GetComponent<ilkkamera>().Set_Game_Title_tr();
 		Camera.main.GetComponent<ilkkamera>().Set_Screen_texts();
 	}
@@ -21,8 +21,8 @@ public class set_language : MonoBehaviour
 	{
 		// English is saved as an empty line, which the readers treat the same as having no file.
 		save_lang(Application.persistentDataPath, "");
-		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
-		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, base.transform.position.y);
+		GameObject.Find("turkflagbutton").transform.position = new Vector2(21f, transform.position.y);
+		GameObject.Find("engflagbutton").transform.position = new Vector2(21f, transform.position.y);
 		Camera.main.GetComponent<ilkkamera>().Set_Game_Title_eng();
 		Camera.main.GetComponent<ilkkamera>().Set_Screen_texts();
 	}

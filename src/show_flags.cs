@@ -11,8 +11,8 @@ public class show_flags : MonoBehaviour
 
 	private void Start()
 	{
-		GameObject.Find("turkflagbutton").transform.localPosition = new Vector2(base.transform.position.x - 1000f, base.transform.position.y);
-		GameObject.Find("engflagbutton").transform.localPosition = new Vector2(base.transform.position.x - 1000f, base.transform.position.y + 100f);
+		GameObject.Find("turkflagbutton").transform.localPosition = new Vector2(transform.position.x - 1000f, transform.position.y);
+		GameObject.Find("engflagbutton").transform.localPosition = new Vector2(transform.position.x - 1000f, transform.position.y + 100f);
 	}
 
 	public void ShowFlags()
@@ -24,8 +24,8 @@ public class show_flags : MonoBehaviour
 			flagrect = GameObject.Find("turkflagbutton").transform.GetComponent<RectTransform>();
 			// The Turkish flag sits just right of the language button, half of each width apart
 			// from it, with the English flag one flag height plus 2 below.
-			GameObject.Find("turkflagbutton").transform.localPosition = new Vector2(base.transform.localPosition.x + langrect.sizeDelta.x / 2f + flagrect.sizeDelta.x / 2f, base.transform.localPosition.y);
-			GameObject.Find("engflagbutton").transform.localPosition = new Vector2(base.transform.localPosition.x + langrect.sizeDelta.x / 2f + flagrect.sizeDelta.x / 2f, base.transform.localPosition.y - flagrect.sizeDelta.y - 2f);
+			GameObject.Find("turkflagbutton").transform.localPosition = new Vector2(transform.localPosition.x + langrect.sizeDelta.x / 2f + flagrect.sizeDelta.x / 2f, transform.localPosition.y);
+			GameObject.Find("engflagbutton").transform.localPosition = new Vector2(transform.localPosition.x + langrect.sizeDelta.x / 2f + flagrect.sizeDelta.x / 2f, transform.localPosition.y - flagrect.sizeDelta.y - 2f);
 		}
 		else
 		{
