@@ -149,9 +149,8 @@ public class ilkkamera : MonoBehaviour
 			if (System.IO.File.Exists(dirPath + "/lang.txt"))
 			{
 				System.IO.StreamReader streamReader = System.IO.File.OpenText(dirPath + "/lang.txt");
-				string text2 = streamReader.ReadLine();
+				text = streamReader.ReadLine();
 				streamReader.Close();
-				text = text2;
 				return text;
 			}
 			return "";
@@ -161,8 +160,7 @@ public class ilkkamera : MonoBehaviour
 
 	public void Set_Game_Title_tr()
 	{
-		Text component = GameObject.Find("yaristext").GetComponent<Text>();
-		component.text = "Motor Yarışı";
+		GameObject.Find("yaristext").GetComponent<Text>().text = "Motor Yarışı";
 
 		GameObject turkflag = GameObject.Find("turkflagbutton");
 		// Both flags are parked ten screen widths to the left, which hides the language menu after
@@ -174,8 +172,7 @@ public class ilkkamera : MonoBehaviour
 
 	public void Set_Game_Title_eng()
 	{
-		Text component = GameObject.Find("yaristext").GetComponent<Text>();
-		component.text = "Bike Race Extreme";
+		GameObject.Find("yaristext").GetComponent<Text>().text = "Bike Race Extreme";
 		
 		GameObject turkflag = GameObject.Find("turkflagbutton");
 		turkflag.transform.localPosition = new Vector2(-10 * Screen.width, 0);

@@ -12,12 +12,11 @@ public class kutular : MonoBehaviour
 		// becomes dynamic and starts to fall.
 		if (Constants.Instance.tus)
 		{
-			GameObject[] array = GameObject.FindGameObjectsWithTag("Crate");
-			foreach (GameObject gameObject in array)
+			foreach (GameObject crate in GameObject.FindGameObjectsWithTag("Crate"))
 			{
-				if (gameObject.name == "Crate")
+				if (crate.name == "Crate")
 				{
-					gameObject.GetComponent<Rigidbody2D>().isKinematic = false;
+					crate.GetComponent<Rigidbody2D>().isKinematic = false;
 				}
 			}
 		}

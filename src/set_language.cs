@@ -48,9 +48,8 @@ public class set_language : MonoBehaviour
 			if (File.Exists(dirPath + "/lang.txt"))
 			{
 				StreamReader streamReader = File.OpenText(dirPath + "/lang.txt");
-				string text2 = streamReader.ReadLine();
+				text = streamReader.ReadLine();
 				streamReader.Close();
-				text = text2;
 				return text;
 			}
 			return "";
