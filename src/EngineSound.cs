@@ -10,7 +10,7 @@ public class EngineSound : MonoBehaviour
     AudioSource carSound;
 
     //The lowest pitch the audio source can take
-    float lowPtich = 1f;
+    float lowPitch = 1f;
 
     //The highest pitch the audio source can take
     float highPitch = 3f;
@@ -53,11 +53,11 @@ public class EngineSound : MonoBehaviour
 		foreach (Touch t in Input.touches)
 		{
 			// Touch y is flipped to match the top-left origin of the button rectangles.
-			Vector2 ttt = new Vector2(t.position.x,Screen.height-t.position.y);
-			if(ileriButonRect.Contains(ttt))
+			Vector2 inputCoordinate = new Vector2(t.position.x,Screen.height-t.position.y);
+			if(ileriButonRect.Contains(inputCoordinate))
 			{
 				dokunmatik=true;
-				lowPtich =1.7f;
+				lowPitch =1.7f;
 				// The engine sound starts once, on the first touch in either area, and only if
 				// sound is on.
 				if (ilk)
@@ -69,10 +69,10 @@ public class EngineSound : MonoBehaviour
                     ilk = false;
 				}
 			}
-			else if(geriButonRect.Contains(ttt))
+			else if(geriButonRect.Contains(inputCoordinate))
 			{
 				dokunmatik=true;
-				lowPtich =1;
+				lowPitch =1;
 				if (ilk)
 				{
                     if (Constants.Instance.sesvar)
@@ -92,14 +92,14 @@ public class EngineSound : MonoBehaviour
 	{
 		// With no touch in either area this frame, the pitch floor drops back to 1.
 		if (!dokunmatik) {
-			lowPtich = 1f;
+			lowPitch = 1f;
 		}
         if (Constants.Instance.sesvar)
         {
 
             //If we had wheelJoint2D set to motor, Instead of get angular we should getMotorSpeed()
             float angularVelocity = Mathf.Abs(Mathf.Abs(wj.jointSpeed) * reductionFactor);
-            carSound.pitch = Mathf.Clamp(angularVelocity, lowPtich, highPitch);
+            carSound.pitch = Mathf.Clamp(angularVelocity, lowPitch, highPitch);
         }
 	}
 }

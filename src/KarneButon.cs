@@ -14,9 +14,9 @@ public class KarneButon : MonoBehaviour {
 	public void sonrakibolum()
 	{
 		
-		string tt = Application.loadedLevelName;
-		string bl = tt.Substring(6,1);
-		string lvl = tt.Substring(0,6);
+		string levelnm = Application.loadedLevelName;
+		string bl = levelnm.Substring(6,1);
+		string lvl = levelnm.Substring(0,6);
 		// Throws if the seventh character is not a digit or the name is shorter than seven
 		// characters.
 		levelno = int.Parse(bl);

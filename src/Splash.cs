@@ -68,7 +68,7 @@ public class Splash : MonoBehaviour {
 	public int[] yildizlar;
     public int[] harfgenislikleri;
 
-	Text ttt;
+	Text yildiztext;
 	// Use this for initialization
 	void Start () {
 		// Per-character widths for printable characters, indexed from space (code 32).
@@ -183,11 +183,11 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
 		// Each group shows its stars out of 24, which is 8 levels at 3 stars each.
-		ttt.text=yildizlar[0].ToString()+"/24";
+		yildiztext.text=yildizlar[0].ToString()+"/24";
 
 		bxy.x=7*bx-b_x;
 		bxy.y=by;
@@ -196,12 +196,12 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
 
-		ttt.text=yildizlar[1].ToString()+"/24";
+		yildiztext.text=yildizlar[1].ToString()+"/24";
 
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
 		if(yasak2==true){
 			kilit=GameObject.Find ("yasakbuton2");
 			kilit.transform.position=bxy;
@@ -216,12 +216,12 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
 
 
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
-		ttt.text=yildizlar[2].ToString()+"/24";
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext.text=yildizlar[2].ToString()+"/24";
 		
 		if(yasak3==true){
 			kilit=GameObject.Find ("yasakbuton3");
@@ -236,12 +236,12 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
 
 
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
-		ttt.text=yildizlar[3].ToString()+"/24";
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext.text=yildizlar[3].ToString()+"/24";
 
 		
 		if(yasak4==true){
@@ -257,12 +257,12 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
 
 
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
-		ttt.text=yildizlar[4].ToString()+"/24";
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext.text=yildizlar[4].ToString()+"/24";
 
 		if(yasak5==true){
 			kilit=GameObject.Find ("yasakbuton5");
@@ -277,12 +277,12 @@ public class Splash : MonoBehaviour {
 		imagex.transform.position=bxy;
 		imagex.transform.GetComponent<RectTransform>().sizeDelta=new Vector2(bw,bh);
 
-		ttt = imagex.GetComponentInChildren<Text> ();
-		ttt.font = tapfont;
+		yildiztext = imagex.GetComponentInChildren<Text> ();
+		yildiztext.font = tapfont;
 
 
-		ttt.transform.localPosition=new Vector2(0,-bh/2-fs/2);
-		ttt.text=yildizlar[5].ToString()+"/24";
+		yildiztext.transform.localPosition=new Vector2(0,-bh/2-fs/2);
+		yildiztext.text=yildizlar[5].ToString()+"/24";
 
 		if(yasak6==true){
 			kilit=GameObject.Find ("yasakbuton6");

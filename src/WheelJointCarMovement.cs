@@ -525,10 +525,10 @@ public class WheelJointCarMovement : MonoBehaviour
 
 		if (!ilkekran)
 		{
-			Vector3 tt1 = GameObject.Find("Car").transform.eulerAngles;
+			Vector3 carangles = GameObject.Find("Car").transform.eulerAngles;
 			// centerpoint mirrors the car's z rotation, and the body's center of mass is refreshed
 			// from "center" every frame while driving.
-			GameObject.Find("centerpoint").transform.eulerAngles = new Vector3(tt1.x, tt1.y, -tt1.z);
+			GameObject.Find("centerpoint").transform.eulerAngles = new Vector3(carangles.x, carangles.y, -carangles.z);
 			GetComponent<Rigidbody2D>().centerOfMass = GameObject.Find("center").transform.localPosition;
 		}
 	}

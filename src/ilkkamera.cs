@@ -117,16 +117,16 @@ public class ilkkamera : MonoBehaviour
 	public void Set_Screen_texts()
 	{
 		lang_text = read_language_text(Application.persistentDataPath);
-		Text component = getChildFrom("Text",GameObject.Find("langbutton") ).GetComponent<Text>();
-		Text component2 = getChildFrom("Text",GameObject.Find("morebutton") ).GetComponent<Text>();
-		Text component3 = GameObject.Find("taptext").GetComponent<Text>();
+		Text langbuttontext = getChildFrom("Text",GameObject.Find("langbutton") ).GetComponent<Text>();
+		Text morebuttontext = getChildFrom("Text",GameObject.Find("morebutton") ).GetComponent<Text>();
+		Text taptext = GameObject.Find("taptext").GetComponent<Text>();
 		// The resource is "main" plus the language code, so English loads "main" and Turkish loads
 		// "maintr"; it must hold at least three comma-separated texts, or the indexing below
 		// throws.
-		string[] array = Resources.Load<TextAsset>("main"+lang_text).text.Split(',');
-		component.text = array[0];
-		component2.text = array[1];
-		component3.text = array[2];
+		string[] texts = Resources.Load<TextAsset>("main"+lang_text).text.Split(',');
+		langbuttontext.text = texts[0];
+		morebuttontext.text = texts[1];
+		taptext.text = texts[2];
 	}
 	
 	/// <summary>
@@ -185,12 +185,12 @@ public class ilkkamera : MonoBehaviour
 		Input.GetKeyDown(KeyCode.Escape);
 		if (target)
 		{
-			Vector3 vector = GetComponent<Camera>().WorldToViewportPoint(target.position);
+			Vector3 point = GetComponent<Camera>().WorldToViewportPoint(target.position);
 			// Offset that puts the target at 40% of the viewport height, centred horizontally.
-			Vector3 b = target.position - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, 0.4f, vector.z));
-			Vector3 target2 = transform.position + b;
+			Vector3 delta = target.position - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, 0.4f, point.z));
+			Vector3 destination = transform.position + delta;
 			// A smooth time of zero makes the camera land on the target position each frame.
-			transform.position = Vector3.SmoothDamp(transform.position, target2, ref velocity, 0f);
+			transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, 0f);
 		}
 	}
 
@@ -216,11 +216,11 @@ public class ilkkamera : MonoBehaviour
 		{
 			yenileme = false;
 			sayici = 0;
-			Vector2 vector = default(Vector2);
-			vector.x = moto.transform.position.x;
-			vector.x += fark;
-			vector.y = moto.transform.position.y;
-			moto.transform.position = vector;
+			Vector2 motoxy = default(Vector2);
+			motoxy.x = moto.transform.position.x;
+			motoxy.x += fark;
+			motoxy.y = moto.transform.position.y;
+			moto.transform.position = motoxy;
 			ilk = true;
 		}
 		sayici++;

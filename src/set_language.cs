@@ -30,12 +30,12 @@ public class set_language : MonoBehaviour
 	/// <summary>
 	/// The file is overwritten with one line holding the language code.
 	/// </summary>
-	private void save_lang(string dirPath, string level_str)
+	private void save_lang(string dirPath, string lang_text)
 	{
 		if (dirPath != null && dirPath.Length > 0)
 		{
 			StreamWriter streamWriter = File.CreateText(dirPath + "/lang.txt");
-			streamWriter.WriteLine(level_str);
+			streamWriter.WriteLine(lang_text);
 			streamWriter.Close();
 		}
 	}
