@@ -182,7 +182,6 @@ public class ilkkamera : MonoBehaviour
 
 	private void Update()
 	{
-		Input.GetKeyDown(KeyCode.Escape);
 		if (target)
 		{
 			Vector3 point = GetComponent<Camera>().WorldToViewportPoint(target.position);
