@@ -59,7 +59,7 @@ namespace UnityEngine
 				foreach (WheelJoint2D j in GetComponents<WheelJoint2D>().Where(j => j.useMotor))
 					velocity.x = -j.jointSpeed * Mathf.Deg2Rad * WheelJoint2D.radius;
 				angularVelocity += torque * Mathf.Rad2Deg * dt;
-				transform.position = transform.position + (Vector3)(velocity * dt);
+				transform.position = transform.position + velocity * dt;
 				transform.Rotate(new Vector3(0, 0, angularVelocity * dt));
 			}
 			torque = 0;
